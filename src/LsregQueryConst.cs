@@ -1,0 +1,19 @@
+namespace ELDATRA.DC.INV.CL.queryCountryOut.LsregQuery
+{
+    public class LsregQueryConst
+    {
+        public LsregQueryConst()
+        { 
+        }
+        /// <summary>
+        /// Form identifier, written to match the list form's class name.
+        /// </summary>
+        public const string C_FRM_ID_LsregListForm = "LsregListForm";
+
+        /// <summary>
+        /// The proxy constructor passes this same service name as a literal, so a rename must
+        /// change both places.
+        /// </summary>
+        public const string WEB_SERVICE = "lsregInfo.service";
+    }
+}
