@@ -19,13 +19,12 @@ namespace ELDATRA.DC.INV.CL.BaseFrame
         /// <summary>
         /// Creates the form with this module, makes it a child of the shell's MDI window, loads and shows it.
         /// </summary>
-        public BaseMdiForm ShowForm(Type formType)
+        public void ShowForm(Type formType)
         {
             BaseMdiForm form = (BaseMdiForm)Activator.CreateInstance(formType, this);
             form.MdiParent = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.IsMdiContainer);
             form.OnLoad();
             form.Show();
-            return form;
         }
     }
 
@@ -50,12 +49,9 @@ namespace ELDATRA.DC.INV.CL.BaseFrame
     }
 
     /// <summary>
-    /// Toolbar buttons of the shell.
+    /// Toolbar buttons of the shell; this project's form shows none.
     /// </summary>
     public enum ButtonEnum
     {
-        Query,
-        Print,
-        Exit
     }
 }

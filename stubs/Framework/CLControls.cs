@@ -30,6 +30,11 @@ namespace ELDATRA.DC.INV.CL.Common.CLControls
         private readonly ToolStripLabel infoItem = new ToolStripLabel { Name = "infoItem" };
         private int totalCount;
 
+        /// <summary>
+        /// Rows per page, the page size the form asks the service for.
+        /// </summary>
+        private const int PageSize = 15;
+
         public event EventHandler MoveFirstItemClick;
         public event EventHandler MovePreviousItemClick;
         public event EventHandler MoveNextItemClick;
@@ -51,16 +56,11 @@ namespace ELDATRA.DC.INV.CL.Common.CLControls
         public PagiantionType PaginationType { get; set; }
 
         /// <summary>
-        /// Rows per page, the page size the form asks the service for.
-        /// </summary>
-        public int PageSize { get; set; } = 15;
-
-        /// <summary>
         /// The page shown; already the new page when a move event fires.
         /// </summary>
         public int CurrentPageNo { get; private set; } = 1;
 
-        public int PageCount
+        private int PageCount
         {
             get { return Math.Max(1, (totalCount + PageSize - 1) / PageSize); }
         }
@@ -77,15 +77,15 @@ namespace ELDATRA.DC.INV.CL.Common.CLControls
 
         private void MoveTo(int pageNo, EventHandler handler)
         {
-            if (pageNo >= 1 && pageNo <= PageCount)
+            bool inRange = pageNo >= 1 && pageNo <= PageCount;
+            if (inRange)
             {
                 CurrentPageNo = pageNo;
-                UpdateItems();
-                handler?.Invoke(this, EventArgs.Empty);
             }
-            else
+            UpdateItems();
+            if (inRange)
             {
-                UpdateItems();
+                handler?.Invoke(this, EventArgs.Empty);
             }
         }
 

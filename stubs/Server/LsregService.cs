@@ -50,11 +50,6 @@ namespace LsregServer
             });
         }
 
-        public void Stop()
-        {
-            listener.Close();
-        }
-
         private void Answer(HttpListenerContext context)
         {
             string answer;
