@@ -59,7 +59,7 @@ namespace LsregQuery.Tests
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                modal = modal ?? Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
                 modal?.Close();
             };
             timer.Start();
