@@ -250,6 +250,7 @@ namespace ELDATRA.DC.INV.CL.queryCountryOut.LsregQuery
                         // registration sequence, which are read from cells 0, 1 and 2.
                         lsregDetailForm.initForm(olOanNo, signNo, FERNOE);
                         lsregDetailForm.ShowDialog();
+                        lsregDetailForm.Dispose();
                     }
                 }
                 catch (Exception ex)

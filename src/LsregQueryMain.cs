@@ -1,4 +1,6 @@
 using ELDATRA.DC.INV.CL.BaseFrame;
+using ELDATRA.DC.INV.Log;
+using System;
 using System.Windows.Forms;
 
 
@@ -9,8 +11,7 @@ namespace ELDATRA.DC.INV.CL.queryCountryOut.LsregQuery
     {
         #region 主菜单
         /// <summary>
-        /// Opens the list screen. Returns true even when showing the form throws, because the
-        /// exception is caught and dropped.
+        /// Opens the list screen. Returns false, after logging the exception, when showing the form throws.
         /// </summary>
         public override bool OnDrillDown()
         {
@@ -19,8 +20,10 @@ namespace ELDATRA.DC.INV.CL.queryCountryOut.LsregQuery
                 // 画面初期表示
                 ShowForm(typeof(LsregListForm));               
             }
-            catch
+            catch (Exception ex)
             {
+                Logger.Error(ex);
+                return false;
             }
             return true;
         }

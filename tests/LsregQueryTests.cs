@@ -51,15 +51,20 @@ namespace LsregQuery.Tests
         }
 
         /// <summary>
-        /// Clicks a grid cell as a user does and returns the modal form it opened, closed again, or null.
+        /// Clicks a grid cell as a user does and returns what read took from the modal form it opened
+        /// before closing it again, or the default when none opened.
         /// </summary>
-        private static Form ClickCell(DataGridView grid, int column, int row)
+        private static T ClickCell<T>(DataGridView grid, int column, int row, Func<Form, T> read)
         {
             Form modal = null;
+            T seen = default(T);
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                modal = modal ?? Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                if (modal == null && (modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal)) != null)
+                {
+                    seen = read(modal);
+                }
                 modal?.Close();
             };
             timer.Start();
@@ -67,7 +72,7 @@ namespace LsregQuery.Tests
             typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(grid, new object[] { new DataGridViewCellEventArgs(column, row) });
             timer.Dispose();
-            return modal;
+            return seen;
         }
 
         private static string[] Column(DataGridView grid, int column)
@@ -123,13 +128,13 @@ namespace LsregQuery.Tests
             using (LsregListForm form = OpenList())
             {
                 DataGridView grid = Find<CLDataGridView>(form, "clDataGridView1");
-                Assert.Null(ClickCell(grid, 1, 2));
+                Assert.Null(ClickCell(grid, 1, 2, f => f));
 
-                Form detail = ClickCell(grid, 0, 2);
-                Assert.IsType<LsregQueryDetailForm>(detail);
                 Assert.Equal(new[] { "L3", "1", "2", "A01", "G3", "集团3", "In 3", "Out 3", "1", "2026-03-03" },
-                    new[] { "OLOANNO", "SIGNNO", "FERNO", "ENCODE", "GRPCODE", "GRPNAME", "ENNAME1", "ENNAME2", "RECORDSTS", "OPERDATE" }
-                        .Select(field => Find<TextBox>(detail, "txt" + field).Text));
+                    ClickCell(grid, 0, 2, detail => detail is LsregQueryDetailForm
+                        ? new[] { "OLOANNO", "SIGNNO", "FERNO", "ENCODE", "GRPCODE", "GRPNAME", "ENNAME1", "ENNAME2", "RECORDSTS", "OPERDATE" }
+                            .Select(field => Find<TextBox>(detail, "txt" + field).Text).ToArray()
+                        : null));
             }
         }
 
@@ -143,8 +148,7 @@ namespace LsregQuery.Tests
                 string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "error.log");
                 File.Delete(log);
 
-                Form message = ClickCell(grid, 0, 0);
-                Assert.Equal("COMMON1018", message.Text);
+                Assert.Equal("COMMON1018", ClickCell(grid, 0, 0, message => message.Text));
                 Assert.Contains("no registration L1 / 1 / 9", File.ReadAllText(log));
             }
         }
