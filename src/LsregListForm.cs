@@ -39,7 +39,7 @@ namespace ELDATRA.DC.INV.CL.queryCountryOut.LsregQuery
         /// </summary>
         /// <param name="businessMain">BaseMain</param>
         public LsregListForm(BaseMain businessMain)
-            : base(businessMain, "LsregListForm")
+            : base(businessMain, LsregQueryConst.C_FRM_ID_LsregListForm)
         {
             InitializeComponent();
             // An empty array, so this form shows no toolbar buttons.

@@ -11,8 +11,7 @@ namespace ELDATRA.DC.INV.CL.queryCountryOut.LsregQuery
         public const string C_FRM_ID_LsregListForm = "LsregListForm";
 
         /// <summary>
-        /// The proxy constructor passes this same service name as a literal, so a rename must
-        /// change both places.
+        /// Name of the remote service that HSNLsregQuery calls.
         /// </summary>
         public const string WEB_SERVICE = "lsregInfo.service";
     }

@@ -15,7 +15,7 @@ namespace ELDATRA.DC.INV.CL.queryCountryOut.LsregQuery.HSN
         /// </summary>
         private IHSNLsregQuery ihsnLsregQuery;
 
-        public HSNLsregQuery():base("lsregInfo.service")
+        public HSNLsregQuery():base(LsregQueryConst.WEB_SERVICE)
         {
             // The cast gives null if the created proxy does not implement IHSNLsregQuery.
             ihsnLsregQuery = CreateProxy(typeof(IHSNLsregQuery)) as IHSNLsregQuery;
