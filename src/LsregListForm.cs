@@ -150,14 +150,11 @@ namespace ELDATRA.DC.INV.CL.queryCountryOut.LsregQuery
         /// <summary>
         /// 翻页查询
         /// </summary>
-        /// <param name="pageNO"></param>
-        public void pageQuery(int pageNO)
+        /// <param name="pageNo">页码</param>
+        public void pageQuery(int pageNo)
         {
             //获取当前操作员登录网点的机构号
             string currentOrgCode = SystemContext.GetUser().OrgCode;
-
-            //页码
-            int pageNo = pageNO;
 
             //每页条数
             int pageSize = 15;
@@ -238,17 +235,17 @@ namespace ELDATRA.DC.INV.CL.queryCountryOut.LsregQuery
                         //取得当前行
                         int currentRow = clDataGridView1.CurrentCell.RowIndex;
                         //境外放款额度编号
-                        string olOanNo = this.clDataGridView1.Rows[currentRow].Cells[0].Value.ToString();
+                        string oloanNo = this.clDataGridView1.Rows[currentRow].Cells[0].Value.ToString();
                         //签约序号
                         string signNo = this.clDataGridView1.Rows[currentRow].Cells[1].Value.ToString();
                         //登记次第
-                        string FERNOE = this.clDataGridView1.Rows[currentRow].Cells[2].Value.ToString();
+                        string ferNo = this.clDataGridView1.Rows[currentRow].Cells[2].Value.ToString();
 
                         //跳转到登记签约登记详细页面
                         LsregQueryDetailForm lsregDetailForm = new LsregQueryDetailForm();
                         // The detail form is keyed by limit number, signing sequence and
                         // registration sequence, which are read from cells 0, 1 and 2.
-                        lsregDetailForm.initForm(olOanNo, signNo, FERNOE);
+                        lsregDetailForm.initForm(oloanNo, signNo, ferNo);
                         lsregDetailForm.ShowDialog();
                         lsregDetailForm.Dispose();
                     }
