@@ -30,8 +30,7 @@ namespace ELDATRA.DC.INV.CL.queryCountryOut.LsregQuery.HSN
             {
                 // encode, pageNo and pageSize go to the service unchecked, so any range rules are
                 // enforced remotely.
-                LsregQueryPage lsregQueryPage = ihsnLsregQuery.getLsregQueryList(encode, pageNo, pageSize);
-                return lsregQueryPage;
+                return ihsnLsregQuery.getLsregQueryList(encode, pageNo, pageSize);
             }
             catch (Exception ex)
             {
@@ -48,8 +47,7 @@ namespace ELDATRA.DC.INV.CL.queryCountryOut.LsregQuery.HSN
             try
             {
                 // Arguments keep the order oloanno, signno, ferno, matching the interface.
-                LsregQueryDetail lsregQueryDetail = ihsnLsregQuery.getLsregQueryDetail(oloanno, signno, ferno);
-                return lsregQueryDetail;
+                return ihsnLsregQuery.getLsregQueryDetail(oloanno, signno, ferno);
             }
             catch (Exception ex)
             {
